@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [Serializable]
@@ -37,7 +36,7 @@ public class PlaySound : MonoBehaviour
     {
         this.clip = new UnityScript.Lang.Array();
         object[] objArray = Resources.LoadAll("Samples");
-        for (int i = 0; i < Extensions.get_length(objArray); i++)
+        for (int i = 0; i < objArray.Length; i++)
         {
             AudioClip clip = objArray[i] as AudioClip;
             if (clip != null)
@@ -53,13 +52,8 @@ public class PlaySound : MonoBehaviour
         while (true)
         {
             yield return new WaitForSeconds(UnityEngine.Random.Range(this.mininterval, this.maxinterval));
-            object obj2 = this.clip[UnityEngine.Random.Range(0, this.clip.length)];
-            if (!(obj2 is AudioClip))
-            {
-                obj2 = RuntimeServices.Coerce(obj2, typeof(AudioClip));
-            }
-            AudioClip clip = (AudioClip)obj2;
-            Debug.Log(RuntimeServices.op_Addition("playing ", clip.name));
+            AudioClip clip = (AudioClip)this.clip[UnityEngine.Random.Range(0, this.clip.length)];
+            Debug.Log("playing " + clip.name);
             ((AudioSource) this.GetComponent(typeof(AudioSource))).PlayOneShot(clip);
         }
     }
