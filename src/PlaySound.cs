@@ -13,7 +13,7 @@ public class PlaySound : MonoBehaviour
     public int maxhistorylength;
     public int stagelengthbase;
     public int stagelengthmodifier;
-    private UnityScript.Lang.Array clip;
+    private UnityScript.Lang.Array clips;
     private int stage;
     private int history;
     public float min;
@@ -34,14 +34,14 @@ public class PlaySound : MonoBehaviour
 
     public virtual void Start()
     {
-        this.clip = new UnityScript.Lang.Array();
-        object[] objArray = Resources.LoadAll("Samples");
-        for (int i = 0; i < objArray.Length; i++)
+        this.clips = new UnityScript.Lang.Array();
+        object[] assets = Resources.LoadAll("Samples");
+        for (int i = 0; i < assets.Length; i++)
         {
-            AudioClip clip = objArray[i] as AudioClip;
+            AudioClip clip = assets[i] as AudioClip;
             if (clip != null)
             {
-                this.clip.Add(objArray[i]);
+                this.clips.Add(assets[i]);
             }
         }
         base.StartCoroutine(this.PlayMusic());
@@ -52,7 +52,7 @@ public class PlaySound : MonoBehaviour
         while (true)
         {
             yield return new WaitForSeconds(UnityEngine.Random.Range(this.mininterval, this.maxinterval));
-            AudioClip clip = (AudioClip)this.clip[UnityEngine.Random.Range(0, this.clip.length)];
+            AudioClip clip = (AudioClip)this.clips[UnityEngine.Random.Range(0, this.clips.length)];
             Debug.Log("playing " + clip.name);
             ((AudioSource) this.GetComponent(typeof(AudioSource))).PlayOneShot(clip);
         }
