@@ -33,17 +33,17 @@ public class Visualize : MonoBehaviour
         float[] spectrumData = AudioListener.GetSpectrumData(this.numSamples, this.channel, FFTWindow.Hanning);
         for (int i = 0; i < this.balls.Length; i++)
         {
-            float x = 1f + (Mathf.Sqrt(spectrumData[i * this.freq]) * 5f);
+            float scale = 1f + (Mathf.Sqrt(spectrumData[i * this.freq]) * 5f);
             Vector3 localScale = this.balls[i].transform.localScale;
-            localScale.y = x;
+            localScale.y = scale;
             this.balls[i].transform.localScale = localScale;
-            x = 1f + (Mathf.Sqrt(spectrumData[i * this.freq]) * 5f);
+            scale = 1f + (Mathf.Sqrt(spectrumData[i * this.freq]) * 5f);
             localScale = this.balls[i].transform.localScale;
-            localScale.x = x;
+            localScale.x = scale;
             this.balls[i].transform.localScale = localScale;
-            x = 1f + (Mathf.Sqrt(spectrumData[i * this.freq]) * 5f);
+            scale = 1f + (Mathf.Sqrt(spectrumData[i * this.freq]) * 5f);
             localScale = this.balls[i].transform.localScale;
-            localScale.z = x;
+            localScale.z = scale;
             this.balls[i].transform.localScale = localScale;
         }
         Camera.main.fieldOfView = 60f + (spectrumData[0] * 15f);
