@@ -23,7 +23,7 @@ public class Visualize : MonoBehaviour
         this.colorEnd = Color.green;
         this.duration = 1f;
         this.channel = 1;
-        this.numSamples = 0x100;
+        this.numSamples = 256;
         this.freq = 1;
         this.number = new UnityScript.Lang.Array();
     }
